@@ -110,7 +110,6 @@ namespace UnityEngine {
 		}
 	}
 
-	// Set by the host: held keys, and the point pressed this frame in GUI coordinates.
 	public static class Time {
 		public static float deltaTime = 0.02f;
 	}
@@ -119,6 +118,7 @@ namespace UnityEngine {
 		public static int width = 800, height = 600;
 	}
 
+	// Set by the host: held keys, and the point pressed this frame in GUI coordinates.
 	public static class Input {
 		public static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
 		public static Vector3? press;
