@@ -6,7 +6,7 @@ public class PrivacyButton : MonoBehaviour {
 	
 	void Start () {
 	
-		t2 = ((Texture)Resources.Load("privacy1"));
+		t2 = (Texture)Resources.Load("privacy1");
 	
 	}
 	

@@ -11,7 +11,7 @@ public class RateButton : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		t1 = ((Texture)Resources.Load("link3"));
+		t1 = (Texture)Resources.Load("link3");
 	
 	}
 	
