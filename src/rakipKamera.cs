@@ -70,8 +70,7 @@ public class rakipKamera : MonoBehaviour {
 			target=k2;
 		else
 		{
-			k2= RankManager.instance.racerRanks[1].racer.transform;
-			target=k2;
+			target= RankManager.instance.racerRanks[1].racer.transform;
 			
 		}
 		
@@ -125,7 +124,7 @@ public class rakipKamera : MonoBehaviour {
 		
 		// The camera swings round to face forward when the target moves backwards faster than 1
 		// unit/s in its own frame, or while C is held.
-		if(target.transform.InverseTransformDirection(target.GetComponent<Rigidbody>().velocity).z<=-1 || Input.GetKey(KeyCode.C)){
+		if(target.InverseTransformDirection(target.GetComponent<Rigidbody>().velocity).z<=-1 || Input.GetKey(KeyCode.C)){
 			
 			wantedRotationAngle = target.eulerAngles.y +180;
 			
