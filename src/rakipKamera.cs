@@ -65,9 +65,9 @@ public class rakipKamera : MonoBehaviour {
 		
 		// The leading racer is followed unless it is tagged "Player"; then the second-ranked racer
 		// is followed instead, so this view always shows a rival.
-		Transform k2= RankManager.instance.racerRanks[0].racer.transform;
-		if(!k2.gameObject.tag.Equals("Player"))
-			target=k2;
+		Transform leader= RankManager.instance.racerRanks[0].racer.transform;
+		if(!leader.gameObject.tag.Equals("Player"))
+			target=leader;
 		else
 		{
 			target= RankManager.instance.racerRanks[1].racer.transform;
