@@ -19,6 +19,15 @@ public static class Program {
 		return scene;
 	}
 
+	// Scene 1's rate and privacy buttons, started.
+	public static GameObject Buttons() {
+		GameObject buttons = new GameObject("Buttons");
+		buttons.AddComponent<RateButton>();
+		buttons.AddComponent<PrivacyButton>();
+		buttons.SendMessage("Start");
+		return buttons;
+	}
+
 	// Each frame the racers move (as physics would), then the scripts run.
 	public static void Play(GameObject[] scene, int frames = 1) {
 		for (int frame = 0; frame < frames; frame++) {
@@ -40,11 +49,7 @@ public static class Program {
 		advert.SendMessage("OnGUI");
 
 		// Scene 1: the player fastest, split screen, buttons.
-		GameObject buttons = new GameObject("Buttons");
-		buttons.AddComponent<RateButton>();
-		buttons.AddComponent<PrivacyButton>();
-		buttons.SendMessage("Start");
-		GameObject[] scene = [.. Race(20, 18, 15), buttons];
+		GameObject[] scene = [.. Race(20, 18, 15), Buttons()];
 		scene[1].tag = "Player";
 		PlayerCamera.splitKameraDurum = 1;
 		rakipKamera rival = scene[4].GetComponent<rakipKamera>();

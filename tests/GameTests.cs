@@ -68,10 +68,7 @@ public class GameTests {
 
 	[Fact]
 	public void ButtonsOpenTheirPagesWhenClicked() {
-		GameObject buttons = new GameObject("buttons");
-		buttons.AddComponent<RateButton>();
-		buttons.AddComponent<PrivacyButton>();
-		buttons.SendMessage("Start");
+		GameObject buttons = Program.Buttons();
 		foreach ((float x, float y) in new[] { (750f, 50f), (50f, 550f), (400f, 300f) }) {
 			Input.press = new Vector3(x, y, 0);
 			Program.Play([buttons]);
